@@ -1,0 +1,14 @@
+namespace SD3BackupRestoreTool;
+
+static class ApplicationConfiguration
+{
+    /// <summary>
+    /// Must run before the first form is created.
+    /// </summary>
+    public static void Initialize()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.SetHighDpiMode(HighDpiMode.SystemAware);
+    }
+}
