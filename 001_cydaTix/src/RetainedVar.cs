@@ -1,5 +1,3 @@
-using XMLAgent;
-
 namespace cydaTix
 {
     public class RetainedVar

@@ -1,0 +1,9 @@
+namespace cydaTix
+{
+    public enum IODirection
+    {
+        In,
+        Out,
+        Spare
+    }
+}

@@ -1,0 +1,7 @@
+namespace cydaTix
+{
+    public enum VarType
+    {
+        BOOL
+    }
+}
