@@ -267,6 +267,8 @@ namespace cydaTix
                 logRefreshCancellation?.Cancel();
                 sshClient?.Dispose();
                 sftpClient?.Dispose();
+                sshClient = null;
+                sftpClient = null;
                 Message($"Connecting to {TargetAddress}...\n");
                 sshClient = new SshClient(TargetAddress, SSHPort, ServiceUserName, ServicePassword);
                 sftpClient = new SftpClient(TargetAddress, SSHPort, ServiceUserName, ServicePassword);
