@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -162,6 +163,49 @@ namespace SD3BackupRestoreTool.Tests
                 logSelector.SelectedItem = "Logs/KnightChangeLog.log";
                 var logDisplay = Get<RichTextBox>(form, "txtbxLogDisplay");
                 Pump(() => logDisplay.Text.StartsWith("axis homed"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ArchiveOnTheCommandLineIsRestoredToTheEnteredAddress()
+        {
+            DriveAgentTests.FillDrive(new Dictionary<string, string> { ["Parameters/values.txt"] = "old values" });
+            string ksaPath = Path.Combine(Path.GetTempPath(), "sd3-command-line.ksa");
+            File.Delete(ksaPath);
+            using (var archive = ZipFile.Open(ksaPath, ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(archive.CreateEntry("Parameters/new.txt").Open()))
+            {
+                writer.Write("new values");
+            }
+            // Answers the modal dialogs as a user does: the address prompt, no initial backup, proceed, no reboot.
+            var answers = new Dictionary<string, DialogResult> { ["Create Initial Backup"] = DialogResult.No, ["Restore Backup Confirmation"] = DialogResult.Yes, ["Drive Reboot Required"] = DialogResult.No };
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (var form = new frmMain(new[] { ksaPath }))
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (dialog is frmTextEntry)
+                        {
+                            Get<TextBox>(dialog, "txtbxEntry").Text = "127.0.0.1";
+                            Get<Button>(dialog, "btnSubmit").PerformClick();
+                        }
+                        else if (answers.TryGetValue(dialog.Text, out DialogResult answer))
+                        {
+                            dialog.DialogResult = answer;
+                        }
+                    }
+                };
+                timer.Start();
+                form.Show();
+                Assert.Equal("127.0.0.1", Get<TextBox>(form, "txtbxTargetAddress").Text);
+
+                var operationStatus = Get<Label>(form, "lblOperationStatus");
+                Pump(() => operationStatus.Text == "R E S T O R E   B A C K U P   C O M P L E T E ");
+                Assert.Equal("new values", File.ReadAllText(Path.Combine(DriveAgentTests.DriveFolder, "Parameters/new.txt")));
+                Assert.False(File.Exists(Path.Combine(DriveAgentTests.DriveFolder, "Parameters/values.txt")));
                 form.Close();
             }
         }

@@ -70,6 +70,7 @@ namespace SD3BackupRestoreTool
                     if (frmTextEntry.ShowDialog() == DialogResult.OK)
                     {
                         Agent.TargetAddress = frmTextEntry.EnteredText;
+                        txtbxTargetAddress.Text = Agent.TargetAddress.ToString();
                         RestoreBackup(ksaPath);
                     }
                 }
