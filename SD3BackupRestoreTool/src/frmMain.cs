@@ -53,7 +53,7 @@ namespace SD3BackupRestoreTool
             NetworkConfigAgent.OperationsCompleted += HandleOperationsCompleted;
             NetworkConfigAgent.OperationMessageReady += HandleOperationMessageReady;
 
-            txtbxTargetAddress.Text = Agent.TargetAddress.ToString();
+            txtbxTargetAddress.Text = Agent.TargetAddress;
             UpdateConnectionStatusIndicators();
 
             // The first command-line argument is treated as an archive to restore, so an opened
@@ -66,11 +66,11 @@ namespace SD3BackupRestoreTool
                 {
                     // The user confirms or edits the address before anything is sent to a drive.
                     // Cancelling this dialog skips the restore.
-                    var frmTextEntry = new frmTextEntry(this, "Set Target Address", "IP Address: ", Agent.TargetAddress.ToString(), false);
+                    var frmTextEntry = new frmTextEntry(this, "Set Target Address", "IP Address: ", Agent.TargetAddress, false);
                     if (frmTextEntry.ShowDialog() == DialogResult.OK)
                     {
                         Agent.TargetAddress = frmTextEntry.EnteredText;
-                        txtbxTargetAddress.Text = Agent.TargetAddress.ToString();
+                        txtbxTargetAddress.Text = Agent.TargetAddress;
                         RestoreBackup(ksaPath);
                     }
                 }
@@ -162,7 +162,6 @@ namespace SD3BackupRestoreTool
             // the delegate inline when called from the UI thread.
             CommandsActive = false;
             bool reboot = false;
-            var presentMessageText = lblOperationStatus.Text;
 
             // Invoke blocks until the delegate has run, so the reboot decision made inside it is
             // already set when it is checked below.
@@ -172,7 +171,7 @@ namespace SD3BackupRestoreTool
                 string displayedMessage = string.Empty;
                 // This spells the result out with spaced capitals in the same style as the initial
                 // "R E A D Y". For example, "Done" becomes "D O N E " with a trailing space.
-                foreach (var c in args.ResultMessage.ToArray())
+                foreach (var c in args.ResultMessage)
                 {
                     displayedMessage = displayedMessage + c.ToString().ToUpper() + " ";
                 }
